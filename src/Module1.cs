@@ -33,7 +33,7 @@ internal partial class Module1
 	internal static Progress initializedPerAppDomain;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitend_app_domain;
+	internal unsafe static void* __onexitend_app_domain;
 
 	[FixedAddressValueType]
 	internal unsafe static void* lockHandle;
@@ -45,7 +45,162 @@ internal partial class Module1
 	internal static ulong __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+	internal unsafe static void* __onexitbegin_app_domain;
+
+	// Process-wide start-up state: dve counts the loaded domains; dvd marks the default domain's
+	// stage done, dvj and dvg the native start-up (dvg: the C runtime must be shut down); dvb is
+	// set once a domain is initialized. dvv/dvz are the process exit list's begin and end, stored
+	// encoded, and dvw its size in entries.
+	internal static int dve;
+
+	internal static bool dvd;
+
+	internal static bool dvj;
+
+	internal static bool dvg;
+
+	internal static bool dvb;
+
+	internal unsafe static void* dvv;
+
+	internal unsafe static void* dvz;
+
+	internal static ulong dvw;
+
+	// uint.MaxValue: no DllMain is running (see __scrt_is_safe_for_managed_code).
+	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+
+	internal unsafe static AFX_MSGMAP* messageMap;
+
+	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+	// Steps of round_f: 100 gives 1 cm.
+	internal static double rund_faktor = 100.0;
+
+	internal static int max_tram = 50;
+
+	internal static int tram_anzahl;
+
+	internal unsafe static d.hr* fz_bez;
+
+	internal unsafe static double* fzl;
+
+	internal unsafe static double* fzb;
+
+	internal unsafe static double* fzbr;
+
+	internal unsafe static double* fzbr_min;
+
+	internal unsafe static double* fzl_ecke_hinten;
+
+	internal unsafe static double* fz_l1_gel_comb;
+
+	internal unsafe static double* fzn1;
+
+	internal unsafe static double* fzbr1;
+
+	internal unsafe static double* fzn2;
+
+	internal unsafe static double* fz_rad_ecke;
+
+	internal unsafe static double* fzbr2;
+
+	internal unsafe static double* fz_achs_gel;
+
+	internal unsafe static double* fz_l1_gel;
+
+	internal unsafe static double* spgl_u;
+
+	internal unsafe static double* spgl_o;
+
+	internal unsafe static double* wackel_q;
+
+	internal unsafe static double* wackel_u;
+
+	internal unsafe static double* spr_b;
+
+	internal unsafe static double* mitte_combino_l;
+
+	internal unsafe static double* tram_h;
+
+	// The tables, malloc'ed (see xml_ini_arr); a point of arr_pun is x, y, z. The *_l fields
+	// hold their counts.
+	internal unsafe static double* arr_lin;
+
+	internal unsafe static double* arr_txt;
+
+	internal unsafe static double* arr_pun;
+
+	internal unsafe static double* arr_mst;
+
+	internal static int arr_lin_l;
+
+	internal static int arr_txt_l;
+
+	internal static int arr_pun_l;
+
+	internal static int arr_mst_l;
+
+	// Ice: 0 leaves ice_factor_plus and ice_factor_d_var unused; DIN_EN_50119_Formel 1 takes
+	// the DIN EN 50119 rule.
+	internal static double ice_factor_plus;
+
+	internal static double ice_factor_d_var;
+
+	internal static int DIN_EN_50119_Formel;
+
+	// Solver settings (razm at most 15) and their twins for Gauss_save/Gauss_return.
+	internal static int razm;
+
+	internal static int konez;
+
+	internal static int m_100_gauss;
+
+	internal static double qual;
+
+	internal static double w2;
+
+	internal static double ungen;
+
+	internal static double eps;
+
+	internal static double max_ungen;
+
+	internal static double g_error;
+
+	internal static int razm_save;
+
+	internal static int konez_save;
+
+	internal static int m_100_gauss_save;
+
+	internal static double qual_save;
+
+	internal static double w2_save;
+
+	internal static double ungen_save;
+
+	internal static double eps_save;
+
+	internal static double max_ungen_save;
+
+	internal static double g_error_save;
+
+	// The razm × razm matrix of the solver, (i, j) at i + 15·(j − 1).
+	internal static double[] wiwod_gauss = new double[226];
+
+	// The system being solved: the unknowns x_1 … x_razm, and gleichung(i), f_i at them.
+	internal static double[] unbekannte = new double[16];
+
+	internal unsafe static delegate*<int, double> gleichung;
+
+	internal static int art;
+
+	internal static int rechnen_absolut1_prozent2;
+
+	internal static int dynam_art;
+
+	internal static int erst_aufruf_des_programms;
 
 	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -59,127 +214,127 @@ internal partial class Module1
 	[SecurityCritical]
 	public extern unsafe static void* EncodePointer(void* _Ptr);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* strcat(sbyte* p0, sbyte* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* strcpy(sbyte* p0, sbyte* p1);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* malloc(ulong p0);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* wcscpy(char* p0, char* p1);
 
-	[DllImport("USER32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("USER32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
 
-	[DllImport("shell32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("shell32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int SHGetPathFromIDListW([In] _ITEMIDLIST* p0, char* p1);
 
-	[DllImport("shell32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("shell32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe _ITEMIDLIST* SHBrowseForFolderW([In] [Out] _browseinfoW* p0);
 
-	[DllImport("shell32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("shell32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int SHGetSpecialFolderLocation(HWND__* p0, int p1, [Out] _ITEMIDLIST** p2);
 
-	[DllImport("USER32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("USER32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe HWND__* FindWindowW(char* p0, char* p1);
 
-	[DllImport("USER32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("USER32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe HWND__* SetParent(HWND__* p0, HWND__* p1);
 
-	[DllImport("USER32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("USER32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int SetWindowTextW(HWND__* p0, char* p1);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void DeleteUnsized(void* p0);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void CWinAppDestroy(CWinApp* p0);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe CWinApp* CWinAppConstruct(CWinApp* p0, char* p1);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe ulong wcslen(char* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int __CxxQueryExceptionSize();
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void free(void* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* @new(ulong p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* memset(void* p0, int p1, ulong p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe void* memcpy(void* p0, void* p1, ulong p2);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe ulong strlen(sbyte* p0);
@@ -192,6 +347,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void delete(void* p0, ulong p1);
 
+	[DllImport("haspstub", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal static extern hasp_error_codes hasp_logout(uint p0);
@@ -216,6 +372,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe hasp_error_codes hasp_get_sessioninfo(uint p0, sbyte* p1, sbyte** p2);
 
+	[DllImport("haspstub", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal static extern unsafe hasp_error_codes hasp_login(uint p0, void* p1, [Out] uint* p2);
@@ -228,12 +385,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal static extern unsafe hasp_error_codes hasp_get_size(uint p0, uint p1, [Out] uint* p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe sbyte* strncpy(sbyte* p0, sbyte* p1, ulong p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* NativeStrstr(sbyte* p0, sbyte* p1);
@@ -274,82 +431,82 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ChaspFeature* ChaspFeatureConstruct(ChaspFeature* p0, uint p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe tm* _gmtime64(long* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe long _time64(long* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\mscorwks.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
 
-	[DllImport("msvcrt.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("msvcrt.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int wcscmp(char* p0, char* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern _div_t div(int p0, int p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int feof(_iobuf* p0);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe double atof(sbyte* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe char* NativeWcsstr(char* p0, char* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe _iobuf* _wfopen(char* p0, char* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int strncmp(sbyte* p0, sbyte* p1, ulong p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int fseek(_iobuf* p0, int p1, int p2);
 
-	[DllImport("msvcrt.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("msvcrt.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe double _wtof(char* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int fclose(_iobuf* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe char* wcscat(char* p0, char* p1);
 
-	[DllImport("msvcrt.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("msvcrt.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe void _wsplitpath(char* p0, char* p1, char* p2, char* p3, char* p4);
@@ -374,172 +531,172 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void CAtlComModuleTerm(ATL.CAtlComModule* p0);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* GetProcessHeap();
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe void* HeapAlloc(void* p0, uint p1, ulong p2);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe void* HeapReAlloc(void* p0, uint p1, void* p2, ulong p3);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __stdio_common_vswprintf(ulong p0, char* p1, ulong p2, char* p3, __crt_locale_pointers* p4, sbyte* p5);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern uint GetLastError();
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int wcscpy_s(char* p0, ulong p1, char* p2);
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int HeapFree(void* p0, uint p1, void* p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int _wsopen_dispatch(char* p0, int p1, int p2, int p3, int* p4, int p5);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int _lseek(int p0, int p1, int p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int _close(int p0);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern double fabs(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int _read(int p0, void* p1, uint p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe tm* _localtime64(long* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int _wrename(char* p0, char* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern double tan(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern double fmod(double p0, double p1);
 
-	[DllImport("msvcrt.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("msvcrt.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int _wremove(char* p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern double cos(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern double sin(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern double atan(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* fgets(sbyte* p0, int p1, _iobuf* p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int rename(sbyte* p0, sbyte* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe int @remove(sbyte* p0);
 
-	[DllImport("msvcrt.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("msvcrt.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int _filelength(int p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int wcsncmp(char* p0, char* p1, ulong p2);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern int _eof(int p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern double atan2(double p0, double p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern double asin(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern double exp(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern double acos(double p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe double modf(double p0, double* p1);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern double sqrt(double p0);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern int AfxIsModuleDll();
@@ -548,11 +705,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal static extern unsafe int InternalDllMain(HINSTANCE__* p0, uint p1, void* p2);
 
-	[DllImport("fi730dwz\\C\\GArecht.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("fi730dwz\\C\\GArecht.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe HINSTANCE__* AfxGetInstanceHandleHelper();
 
+	[DllImport("winstub", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int RawDllMain(HINSTANCE__* p0, uint p1, void* p2);
@@ -561,17 +719,17 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	internal static extern unsafe void* _getFiberPtrId();
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
 
-	[DllImport("KERNEL32.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void Sleep(uint p0);
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\msvcr120.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void abort();
@@ -580,7 +738,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void __security_init_cookie();
 
-	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("c:\\Windows\\Microsoft.NET\\Framework64\\v4.0.30319\\msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
@@ -601,7 +759,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _Init_thread_lock();
 
-	[DllImport("msvcrt.dll", EntryPoint = "", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
+	[DllImport("msvcrt.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void terminate();
@@ -610,6 +768,19 @@ internal partial class Module1
 	{
 		AFX_MSGMAP* result = dwf();
 		return result;
+	}
+
+	/// <summary>
+	/// The app's message map. It has no entries; it is allocated on first use and kept for the
+	/// life of the process.
+	/// </summary>
+	internal unsafe static AFX_MSGMAP* dwf()
+	{
+		if (messageMap == null)
+		{
+			messageMap = (AFX_MSGMAP*)Marshal.AllocHGlobal(sizeof(AFX_MSGMAP)).ToPointer();
+		}
+		return messageMap;
 	}
 
 	internal unsafe static void DestroyApp(CGAwireMSApp* app)
@@ -626,6 +797,22 @@ internal partial class Module1
 		*antwort = hasp_hl_test();
 		int result = *antwort;
 		return result;
+	}
+
+	/// <summary>
+	/// Logs in to the HASP key through the HASP API and out again. Returns 1 when a licence was
+	/// found, 0 when none was.
+	/// </summary>
+	internal unsafe static int hasp_hl_test()
+	{
+		uint handle = 0u;
+		hasp_error_codes status = hasp_login(0u, null, &handle);
+		if (!IsHaspStatusOk(status))
+		{
+			return 0;
+		}
+		hasp_logout(handle);
+		return 1;
 	}
 
 	/// <summary>
@@ -1179,6 +1366,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Nearest whole number; halves go away from zero, so 2.5 gives 3 and −2.5 gives −3.
+	/// </summary>
+	internal static double round_double(double wert)
+	{
+		return Math.Round(wert, MidpointRounding.AwayFromZero);
+	}
+
+	/// <summary>
 	/// Loads an XML file whose path is given as a null-terminated string in the system default code
 	/// page, and writes what it finds to the console. Nothing is stored.
 	/// </summary>
@@ -1330,6 +1525,14 @@ internal partial class Module1
 		linie_malen_blanko(p11, p33);
 		linie_malen_blanko(p22, p44);
 		return 0;
+	}
+
+	/// <summary>
+	/// Hands one line, from p1 to p2 (x, y, z each), to the CAD host to draw.
+	/// </summary>
+	internal unsafe static void linie_malen_blanko(double* p1, double* p2)
+	{
+		CadHost.linie_zeichnen(p1[0], p1[1], p1[2], p2[0], p2[1], p2[2]);
 	}
 
 	/// <summary>
@@ -1506,6 +1709,13 @@ internal partial class Module1
 		return self;
 	}
 
+	/// <summary>
+	/// Registers nothing: no component categories are kept here.
+	/// </summary>
+	internal unsafe static void dxc(char* pszCategoryName, uint flags)
+	{
+	}
+
 	internal unsafe static void DestroyAufhPPN(aufh_PP_n* self)
 	{
 	}
@@ -1513,6 +1723,23 @@ internal partial class Module1
 	internal unsafe static int punkt_am_seilende_suchen(double* pp)
 	{
 		return pun_find_p(pp);
+	}
+
+	/// <summary>
+	/// Index of the point of arr_pun (x, y, z each) that matches pp in x, y and z to 1 mm; −1
+	/// where none does.
+	/// </summary>
+	internal unsafe static int pun_find_p(double* pp)
+	{
+		for (int i = 0; i < arr_pun_l; i++)
+		{
+			double* p = arr_pun + i * 3;
+			if (fabs(p[0] - pp[0]) < 0.001 && fabs(p[1] - pp[1]) < 0.001 && fabs(p[2] - pp[2]) < 0.001)
+			{
+				return i;
+			}
+		}
+		return -1;
 	}
 
 	/// <summary>
@@ -1624,7 +1851,7 @@ internal partial class Module1
 			// 1234.00005 gives 50, and 50·10 = 500.
 			if (anteil > 99999.0)
 			{
-				anteil = (anteil - 100000.0) * -10.0;
+				anteil = round_double((anteil - 100000.0) * -10.0);
 			}
 			else if (anteil <= 99999.0)
 			{
@@ -1837,6 +2064,20 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Jacobian entry ∂f_i/∂x_j of the system being solved, by a forward difference with step eps:
+	/// (f_i(x + eps·e_j) − f_i(x)) / eps, stored in wiwod_gauss at (i, j). x_j is put back after.
+	/// </summary>
+	internal unsafe static void proisvodnaj(int i, int j)
+	{
+		double f0 = gleichung(i);
+		double xj = unbekannte[j];
+		unbekannte[j] = xj + eps;
+		double f1 = gleichung(i);
+		unbekannte[j] = xj;
+		wiwod_gauss[i + j * 15 - 15] = (f1 - f0) / eps;
+	}
+
+	/// <summary>
 	/// Zeroes the 1-based razm × razm block, stored by column with a stride of 15. Element (i, j)
 	/// sits at i + 15·(j − 1), so (2,3) is at 32. razm must not exceed 15, or one column would run
 	/// into the next. For razm = 15 the largest index is 225.
@@ -1907,6 +2148,18 @@ internal partial class Module1
 
 	internal static void kraft_lastfall_FD_fest(int i)
 	{
+	}
+
+	/// <summary>
+	/// Gives 1 where j is a line of the line table arr_lin (0 ≤ j &lt; arr_lin_l), else 0.
+	/// </summary>
+	internal static int leitung_check(int j)
+	{
+		if (j >= 0 && j < arr_lin_l)
+		{
+			return 1;
+		}
+		return 0;
 	}
 
 	/// <summary>
@@ -2128,7 +2381,8 @@ internal partial class Module1
 		// = E·A·w²·L²/24. With H = H0 and ΔT = 0 the residual is exactly zero.
 		double koeff_b = -1.0 * Kraft_0 + E_modul * Querschnitt * Gewicht * Gewicht * L * L / (24.0 * Kraft_0 * Kraft_0) + E_modul * Querschnitt * Alfa * Delta_T;
 		double koeff_c = E_modul * Querschnitt * Gewicht * Gewicht * L * L / 24.0;
-		for (int i = 0; i <= (int)(kraft / 100.0); i++)
+		int anzahl = (int)(kraft / 100.0);
+		for (int i = 0; i <= anzahl; i++)
 		{
 			double fehler = fabs(koeff_c - kraft * kraft * (kraft + koeff_b));
 			if (fehler < min_fehler)
@@ -2138,10 +2392,12 @@ internal partial class Module1
 			}
 			kraft -= schritt;
 		}
+		// The fine scan runs from one coarse step above the best force to one below it, in 200
+		// steps of a hundredth of the coarse step.
 		kraft = beste_kraft + schritt;
 		schritt /= 100.0;
 		min_fehler = 1E+15;
-		for (int i = 0; i <= (int)(schritt / 100.0); i++)
+		for (int i = 0; i <= 200; i++)
 		{
 			double fehler = fabs(koeff_c - kraft * kraft * (kraft + koeff_b));
 			if (fehler < min_fehler)
@@ -2166,6 +2422,14 @@ internal partial class Module1
 	{
 		double result = sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
 		return result;
+	}
+
+	/// <summary>
+	/// Distance in plan (x, y) of two points; z is not used.
+	/// </summary>
+	internal unsafe static double laenge_xy(double* p1, double* p2)
+	{
+		return laenge_xy_p(p1[0], p1[1], p2[0], p2[1]);
 	}
 
 	internal static double ffabs(double x)
@@ -2448,6 +2712,22 @@ internal partial class Module1
 		return (dzv() && !dvd) || (dzw() && !dvj && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
+	/// <summary>
+	/// The default domain has a process-wide stage to run: the process exit list (dzz).
+	/// </summary>
+	internal static bool dzv()
+	{
+		return true;
+	}
+
+	/// <summary>
+	/// This module has no native start-up code to run, so dvj and dvg stay unset.
+	/// </summary>
+	internal static bool dzw()
+	{
+		return false;
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsUninitialization()
 	{
@@ -2502,6 +2782,16 @@ internal partial class Module1
 		dzz();
 	}
 
+	/// <summary>
+	/// The default domain's stage: sets up the process exit list, then marks the stage done in
+	/// dvd, which LastDomainCallback clears.
+	/// </summary>
+	internal static void dzz()
+	{
+		_initatexit_m();
+		dvd = true;
+	}
+
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal unsafe static void InitializeUninitializer(LanguageSupport* languageSupport)
@@ -2516,6 +2806,46 @@ internal partial class Module1
 	internal static void ProcessAppExit()
 	{
 		_app_exit_callback();
+	}
+
+	/// <summary>
+	/// Runs the domain's exit list (see _initatexit_app_domain).
+	/// </summary>
+	internal unsafe static void _app_exit_callback()
+	{
+		exit_liste_ausfuehren(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+	}
+
+	/// <summary>
+	/// Runs the process exit list (see _initatexit_m).
+	/// </summary>
+	internal unsafe static void _exit_callback()
+	{
+		exit_liste_ausfuehren(ref dvv, ref dvz, ref dvw);
+	}
+
+	/// <summary>
+	/// Decodes begin and end, calls each entry from the last to the first, frees the list and
+	/// gives back the lock reference that set it up. An empty size means no list: nothing runs.
+	/// </summary>
+	internal unsafe static void exit_liste_ausfuehren(ref void* onexitbegin, ref void* onexitend, ref ulong size)
+	{
+		if (size == 0uL)
+		{
+			return;
+		}
+		void** begin = (void**)DecodePointer(onexitbegin);
+		void** end = (void**)DecodePointer(onexitend);
+		while (end > begin)
+		{
+			end--;
+			((delegate*<void>)(*end))();
+		}
+		Marshal.FreeHGlobal(new IntPtr(begin));
+		onexitbegin = null;
+		onexitend = null;
+		size = 0uL;
+		UninitializeLock();
 	}
 
 	[SecurityCritical]
@@ -2536,6 +2866,14 @@ internal partial class Module1
 		}
 		dvj = false;
 		return 0;
+	}
+
+	/// <summary>
+	/// The last domain's teardown.
+	/// </summary>
+	internal unsafe static void eaq()
+	{
+		LastDomainCallback(null);
 	}
 
 	[SecurityCritical]
@@ -2578,6 +2916,45 @@ internal partial class Module1
 		{
 			ThrowNestedModuleLoadException(innerException, ex);
 		}
+	}
+
+	/// <summary>
+	/// The module's start, once per application domain: Initialize on a LanguageSupport that
+	/// holds the failure text of the stage running.
+	/// </summary>
+	unsafe static Module1()
+	{
+		LanguageSupport languageSupport;
+		ConstructLanguageSupport(&languageSupport);
+		try
+		{
+			Initialize(&languageSupport);
+		}
+		finally
+		{
+			DestroyLanguageSupport(&languageSupport);
+		}
+	}
+
+	/// <summary>
+	/// The start-up stages in order, each setting its failure text first.
+	/// </summary>
+	internal unsafe static void ean(LanguageSupport* languageSupport)
+	{
+		isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+		if (isDefaultDomain)
+		{
+			InitializeDefaultAppDomain(languageSupport);
+			initializedPerProcess = Progress.Finished;
+		}
+		SetGcRootString((pg*)languageSupport, "The C++ module failed to load during appdomain initialization.\n");
+		_initatexit_app_domain();
+		initializedPerAppDomain = Progress.Finished;
+		InitializeUninitializer(languageSupport);
+		initializedVtables = Progress.Finished;
+		initializedNative = Progress.Finished;
+		initialized = 1;
+		dvb = true;
 	}
 
 	[SecurityCritical]
@@ -2715,6 +3092,35 @@ internal partial class Module1
 	{
 		lockHandle = null;
 		ebd(value);
+	}
+
+	/// <summary>
+	/// Keeps a GCHandle to the lock object in lockHandle.
+	/// </summary>
+	internal unsafe static void ebd(object value)
+	{
+		lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+	}
+
+	/// <summary>
+	/// The lock object, or null while there is none.
+	/// </summary>
+	internal unsafe static object ebe()
+	{
+		if (lockHandle == null)
+		{
+			return null;
+		}
+		return GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
+	}
+
+	/// <summary>
+	/// Frees the lock's handle and clears lockHandle.
+	/// </summary>
+	internal unsafe static void ebf()
+	{
+		GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
+		lockHandle = null;
 	}
 
 	[DebuggerStepThrough]

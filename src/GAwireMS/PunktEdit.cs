@@ -3,6 +3,7 @@ namespace GAwireMS
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.Runtime.CompilerServices;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
@@ -12,7 +13,7 @@ namespace GAwireMS
     {
         /// <summary>
         /// Result code read by the caller once the form is hidden: 10 from button1, 1 from
-        /// button10, 2 from button11, 0 from cancel.
+        /// button10, 2 from button11, 3 from button12, 0 from cancel.
         /// </summary>
         public int antwort;
         private Button button1;
@@ -108,6 +109,21 @@ namespace GAwireMS
             this.ok_read();
         }
 
+        private void button12_Click(object sender, EventArgs e)
+        {
+            this.antwort = 3;
+            this.ok_read();
+        }
+
+        /// <summary>
+        /// Ends the dialog the way cancel does, which returns from ShowDialog. The caller then reads
+        /// antwort and the fields; nothing is checked here.
+        /// </summary>
+        private void ok_read()
+        {
+            base.Visible = false;
+        }
+
         /// <summary>
         /// Cancel only hides the form. ok_read is not called, so the caller should treat the field
         /// contents as unconfirmed.
@@ -128,11 +144,78 @@ namespace GAwireMS
         }
 
         /// <summary>
+        /// Copies the Z to the track into the Z field as raw text, as button5 does.
+        /// </summary>
+        private void button4_Click(object sender, EventArgs e)
+        {
+            this.textBox2.Text = this.textBox8.Text;
+        }
+
+        /// <summary>
         /// 0.01 m is the 1 cm that the button caption shows.
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
             this.textBox3.Text = "0.01";
+        }
+
+        private void button7_Click(object sender, EventArgs e)
+        {
+            this.toleranz_aendern(0.01);
+        }
+
+        private void button8_Click(object sender, EventArgs e)
+        {
+            this.toleranz_aendern(-0.01);
+        }
+
+        /// <summary>
+        /// Raises or lowers the Z tolerance by schritt metres and writes it back in metres with two
+        /// decimals, as button6 writes "0.01".
+        /// </summary>
+        private void toleranz_aendern(double schritt)
+        {
+            double toleranz = this.zahl_lesen(this.textBox3.Text) + schritt;
+            this.textBox3.Text = toleranz.ToString("0.00", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A number typed with a dot as decimal mark; an empty or unreadable entry counts as 0.
+        /// </summary>
+        private double zahl_lesen(string text)
+        {
+            double zahl;
+            if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out zahl))
+            {
+                zahl = 0.0;
+            }
+            return zahl;
+        }
+
+        /// <summary>
+        /// The angle in degrees of the point seen from the track axis: from (0, 0) to (distance
+        /// from the track axis, height over top of rail).
+        /// </summary>
+        private unsafe double winkel_zum_gleis()
+        {
+            double winkel = 0.0;
+            Module1.ugol1(&winkel, 0.0, 0.0, this.zahl_lesen(this.textBox9.Text), this.zahl_lesen(this.textBox8.Text));
+            return winkel;
+        }
+
+        private void button9_Click(object sender, EventArgs e)
+        {
+            this.label12.Text = this.winkel_zum_gleis().ToString(CultureInfo.InvariantCulture);
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.textBox4.Text = this.winkel_zum_gleis().ToString(CultureInfo.InvariantCulture);
+        }
+
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.textBox10.Text = this.comboBox1.GetItemText(this.comboBox1.SelectedItem);
         }
 
         private void checkBox3_CheckedChanged(object sender, EventArgs e)
