@@ -32,6 +32,8 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static Progress initializedPerAppDomain;
 
+	// The exit-list pointers are void*: Mono aborts on code that touches a pointer to a function
+	// pointer. The entries are still called as delegate*<void>.
 	[FixedAddressValueType]
 	internal unsafe static void* __onexitend_app_domain;
 
