@@ -1425,7 +1425,7 @@ internal partial class Module1
 				{
 					System.Console.Write("----VALUE = {0}", (object)childNode.InnerText);
 				}
-				if (childNode.Attributes.Count > 0)
+				if (childNode.Attributes?.Count > 0)
 				{
 					for (int k = 0; k < childNode.Attributes.Count; k++)
 					{
@@ -1443,7 +1443,7 @@ internal partial class Module1
 						// Item(1) is the second match, so at least two matches are needed.
 						if (linNodes.Count > 1)
 						{
-							System.Console.Write(" Count={0} {1}={2}", (object)linNodes.Count, (object)linNodes.Item(1).ChildNodes[0].Name, (object)linNodes.Item(1).ChildNodes[0].Attributes.Item(0).InnerText);
+							System.Console.Write(" Count={0} {1}={2}", (object)linNodes.Count, (object)linNodes.Item(1).ChildNodes[0].Name, (object)linNodes.Item(1).ChildNodes[0].Attributes?.Item(0).InnerText);
 						}
 					}
 				}
@@ -1815,7 +1815,8 @@ internal partial class Module1
 	/// Packs two values into one double. The whole part holds the truncated load-case force. The
 	/// six decimal places hold the preset divided by 10, with 100000 added as a flag for a negative
 	/// preset. Example: force 1234.7 with preset 500 gives 1234.00005; with preset −500 it gives
-	/// 1234.10005.
+	/// 1234.10005. A negative force takes the decimals with its sign: −1234.7 with 500 gives
+	/// −1234.00005.
 	/// </summary>
 	internal static double LF_Kraft_packen(double kraft_lf, double vordef_lf)
 	{
@@ -1830,7 +1831,7 @@ internal partial class Module1
 		{
 			gepackt = fabs(vordef_lf) / 10.0;
 		}
-		gepackt = (double)(int)kraft_lf + gepackt / 1000000.0;
+		gepackt = (double)(int)kraft_lf + (kraft_lf < 0.0 ? -gepackt : gepackt) / 1000000.0;
 		return gepackt;
 	}
 

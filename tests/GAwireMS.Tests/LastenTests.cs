@@ -110,6 +110,8 @@ public class LastenTests
 	[Theory]
 	[InlineData(1234.7, 500.0)]
 	[InlineData(10.0, -500.0)]
+	[InlineData(-1234.7, 500.0)]
+	[InlineData(-1234.7, -500.0)]
 	public void Load_case_force_and_preset_pack_and_unpack(double kraft, double vorgabe)
 	{
 		double gepackt = Module1.LF_Kraft_packen(kraft, vorgabe);

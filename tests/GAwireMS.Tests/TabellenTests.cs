@@ -48,12 +48,10 @@ public unsafe class TabellenTests
 		Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { Module1.arr_lin_l, Module1.arr_txt_l, Module1.arr_pun_l, Module1.arr_mst_l });
 	}
 
-	[Fact]
-	public void xml_read_writes_what_it_finds_to_the_console()
+	private static string xml_lesen(string xml)
 	{
 		string datei = Path.GetTempFileName();
-		File.WriteAllText(datei, "<tab><txt><cod k=\"7\">1005</cod><nam>Mast</nam></txt><txt>x</txt>"
-			+ "<lin><eid a=\"1\">7</eid></lin><lin><eid a=\"2\">0</eid></lin></tab>");
+		File.WriteAllText(datei, xml);
 		IntPtr pfad = Marshal.StringToHGlobalAnsi(datei);
 		TextWriter konsole = Console.Out;
 		StringWriter ausgabe = new StringWriter();
@@ -68,12 +66,29 @@ public unsafe class TabellenTests
 			Marshal.FreeHGlobal(pfad);
 			File.Delete(datei);
 		}
-		string text = ausgabe.ToString();
+		return ausgabe.ToString();
+	}
+
+	[Fact]
+	public void xml_read_writes_what_it_finds_to_the_console()
+	{
+		string text = xml_lesen("<tab><txt><cod k=\"7\">1005</cod><nam>Mast</nam></txt><txt>x</txt>"
+			+ "<lin><eid a=\"1\">7</eid></lin><lin><eid a=\"2\">0</eid></lin></tab>");
 		Assert.Contains("Count = 4", text);
 		Assert.Contains("FoundCount = 2", text);
 		Assert.Contains("--0 NAME = cod----VALUE = 1005k=7  Count=2 eid=2", text);
 		Assert.Contains("--1 NAME = nam----VALUE = Mast", text);
 		Assert.Contains("1 NAME = txt, 1", text);
+	}
+
+	[Fact]
+	public void xml_read_takes_text_and_comments_among_the_children()
+	{
+		string text = xml_lesen("<tab><txt>Text<!--c--><cod k=\"7\">1005</cod></txt>"
+			+ "<lin><eid a=\"1\">7</eid></lin><lin><!--d--><eid a=\"2\">0</eid></lin></tab>");
+		Assert.Contains("--0 NAME = #text", text);
+		Assert.Contains("--1 NAME = #comment", text);
+		Assert.Contains("--2 NAME = cod----VALUE = 1005k=7  Count=2 #comment=", text);
 	}
 
 	[Theory]
