@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Permissions;
 using System.Threading;
-using g;
+using CrtImplementationDetails;
 
 internal partial class Module1
 {
@@ -49,25 +49,26 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal unsafe static void* __onexitbegin_app_domain;
 
-	// Process-wide start-up state: dve counts the loaded domains; dvd marks the default domain's
-	// stage done, dvj and dvg the native start-up (dvg: the C runtime must be shut down); dvb is
-	// set once a domain is initialized. dvv/dvz are the process exit list's begin and end, stored
-	// encoded, and dvw its size in entries.
-	internal static int dve;
+	// Process-wide start-up state: domainCount counts the loaded domains; perProcessInitialized
+	// marks the default domain's stage done, nativeInitialized and nativeInitializedFromCctor the
+	// native start-up (nativeInitializedFromCctor: the C runtime must be shut down); domainEntered
+	// is set once a domain is initialized. __onexitbegin_m/__onexitend_m are the process exit
+	// list's begin and end, stored encoded, and __exit_list_size its size in entries.
+	internal static int domainCount;
 
-	internal static bool dvd;
+	internal static bool perProcessInitialized;
 
-	internal static bool dvj;
+	internal static bool nativeInitialized;
 
-	internal static bool dvg;
+	internal static bool nativeInitializedFromCctor;
 
-	internal static bool dvb;
+	internal static bool domainEntered;
 
-	internal unsafe static void* dvv;
+	internal unsafe static void* __onexitbegin_m;
 
-	internal unsafe static void* dvz;
+	internal unsafe static void* __onexitend_m;
 
-	internal static ulong dvw;
+	internal static ulong __exit_list_size;
 
 	// uint.MaxValue: no DllMain is running (see __scrt_is_safe_for_managed_code).
 	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
@@ -83,7 +84,7 @@ internal partial class Module1
 
 	internal static int tram_anzahl;
 
-	internal unsafe static d.hr* fz_bez;
+	internal unsafe static CppImplementationDetails.Text60* fz_bez;
 
 	internal unsafe static double* fzl;
 
@@ -768,7 +769,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* GetMessageMap(CGAwireMSApp* app)
 	{
-		AFX_MSGMAP* result = dwf();
+		AFX_MSGMAP* result = GetThisMessageMap();
 		return result;
 	}
 
@@ -776,7 +777,7 @@ internal partial class Module1
 	/// The app's message map. It has no entries; it is allocated on first use and kept for the
 	/// life of the process.
 	/// </summary>
-	internal unsafe static AFX_MSGMAP* dwf()
+	internal unsafe static AFX_MSGMAP* GetThisMessageMap()
 	{
 		if (messageMap == null)
 		{
@@ -1551,7 +1552,7 @@ internal partial class Module1
 		}
 		// fz_bez takes 60 bytes per entry and each other array one 8-byte double. max_tram = 50
 		// gives 3000 bytes and 400 bytes.
-		fz_bez = (d.hr*)malloc((ulong)anzahl * 60ul);
+		fz_bez = (CppImplementationDetails.Text60*)malloc((ulong)anzahl * 60ul);
 		fzl = (double*)malloc((ulong)anzahl * 8ul);
 		fzb = (double*)malloc((ulong)anzahl * 8ul);
 		fzbr = (double*)malloc((ulong)anzahl * 8ul);
@@ -1705,16 +1706,16 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ATL.id* ConstructCategoryId(ATL.id* self, char* pszCategoryName)
+	internal unsafe static ATL.CategoryId* ConstructCategoryId(ATL.CategoryId* self, char* pszCategoryName)
 	{
-		dxc(pszCategoryName, 2u);
+		RegisterCategory(pszCategoryName, 2u);
 		return self;
 	}
 
 	/// <summary>
 	/// Registers nothing: no component categories are kept here.
 	/// </summary>
-	internal unsafe static void dxc(char* pszCategoryName, uint flags)
+	internal unsafe static void RegisterCategory(char* pszCategoryName, uint flags)
 	{
 	}
 
@@ -2110,7 +2111,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void wiwod_g(d.od* m, double* fr)
+	internal unsafe static void wiwod_g(CppImplementationDetails.Matrix* m, double* fr)
 	{
 		int i = 1;
 		while (true)
@@ -2712,21 +2713,23 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		return (dzv() && !dvd) || (dzw() && !dvj && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+		return (HasPerProcess() && !perProcessInitialized) || (HasNative() && !nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
 	/// <summary>
-	/// The default domain has a process-wide stage to run: the process exit list (dzz).
+	/// The default domain has a process-wide stage to run: the process exit list
+	/// (InitializePerProcess).
 	/// </summary>
-	internal static bool dzv()
+	internal static bool HasPerProcess()
 	{
 		return true;
 	}
 
 	/// <summary>
-	/// This module has no native start-up code to run, so dvj and dvg stay unset.
+	/// This module has no native start-up code to run, so nativeInitialized and
+	/// nativeInitializedFromCctor stay unset.
 	/// </summary>
-	internal static bool dzw()
+	internal static bool HasNative()
 	{
 		return false;
 	}
@@ -2734,7 +2737,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsUninitialization()
 	{
-		return dvb;
+		return domainEntered;
 	}
 
 	/// <summary>
@@ -2781,18 +2784,18 @@ internal partial class Module1
 	{
 		// Sets the failure text before starting the default-domain stage, so a failure in it
 		// reports this message.
-		SetGcRootString((pg*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		dzz();
+		SetGcRootString((GcRoot*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		InitializePerProcess();
 	}
 
 	/// <summary>
 	/// The default domain's stage: sets up the process exit list, then marks the stage done in
-	/// dvd, which LastDomainCallback clears.
+	/// perProcessInitialized, which LastDomainCallback clears.
 	/// </summary>
-	internal static void dzz()
+	internal static void InitializePerProcess()
 	{
 		_initatexit_m();
-		dvd = true;
+		perProcessInitialized = true;
 	}
 
 	[SecurityCritical]
@@ -2800,7 +2803,7 @@ internal partial class Module1
 	internal unsafe static void InitializeUninitializer(LanguageSupport* languageSupport)
 	{
 		// Registers DomainUnload so that teardown runs when the domain unloads.
-		SetGcRootString((pg*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
+		SetGcRootString((GcRoot*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
 		EventHandler eventHandler = new EventHandler(DomainUnload);
 		RegisterModuleUninitializer(eventHandler);
 	}
@@ -2824,7 +2827,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void _exit_callback()
 	{
-		exit_liste_ausfuehren(ref dvv, ref dvz, ref dvw);
+		exit_liste_ausfuehren(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
 	}
 
 	/// <summary>
@@ -2860,21 +2863,21 @@ internal partial class Module1
 		// uninitialized again so a later load can run it anew.
 		Debug.Assert(AppDomain.CurrentDomain.IsDefaultAppDomain(), "This function must be called in the default domain");
 		_exit_callback();
-		dvd = false;
-		if (dvg)
+		perProcessInitialized = false;
+		if (nativeInitializedFromCctor)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			dvg = false;
+			nativeInitializedFromCctor = false;
 		}
-		dvj = false;
+		nativeInitialized = false;
 		return 0;
 	}
 
 	/// <summary>
 	/// The last domain's teardown.
 	/// </summary>
-	internal unsafe static void eaq()
+	internal unsafe static void RunLastDomainCallback()
 	{
 		LastDomainCallback(null);
 	}
@@ -2889,11 +2892,11 @@ internal partial class Module1
 		// the final teardown.
 		if (initialized != 0 && Interlocked.Exchange(ref uninitialized, 1) == 0)
 		{
-			bool lastDomain = Interlocked.Decrement(ref dve) == 0;
+			bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			ProcessAppExit();
 			if (lastDomain)
 			{
-				eaq();
+				RunLastDomainCallback();
 			}
 		}
 	}
@@ -2908,11 +2911,11 @@ internal partial class Module1
 		bool lastDomain;
 		try
 		{
-			lastDomain = Interlocked.Decrement(ref dve) == 0;
+			lastDomain = Interlocked.Decrement(ref domainCount) == 0;
 			ProcessAppExit();
 			if (lastDomain)
 			{
-				eaq();
+				RunLastDomainCallback();
 			}
 		}
 		catch (Exception ex)
@@ -2942,7 +2945,7 @@ internal partial class Module1
 	/// <summary>
 	/// The start-up stages in order, each setting its failure text first.
 	/// </summary>
-	internal unsafe static void ean(LanguageSupport* languageSupport)
+	internal unsafe static void InitializeStages(LanguageSupport* languageSupport)
 	{
 		isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		if (isDefaultDomain)
@@ -2950,27 +2953,27 @@ internal partial class Module1
 			InitializeDefaultAppDomain(languageSupport);
 			initializedPerProcess = Progress.Finished;
 		}
-		SetGcRootString((pg*)languageSupport, "The C++ module failed to load during appdomain initialization.\n");
+		SetGcRootString((GcRoot*)languageSupport, "The C++ module failed to load during appdomain initialization.\n");
 		_initatexit_app_domain();
 		initializedPerAppDomain = Progress.Finished;
 		InitializeUninitializer(languageSupport);
 		initializedVtables = Progress.Finished;
 		initializedNative = Progress.Finished;
 		initialized = 1;
-		dvb = true;
+		domainEntered = true;
 	}
 
 	[SecurityCritical]
 	internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* languageSupport)
 	{
-		AllocGcRoot((pg*)languageSupport);
+		AllocGcRoot((GcRoot*)languageSupport);
 		return languageSupport;
 	}
 
 	[SecurityCritical]
 	internal unsafe static void DestroyLanguageSupport(LanguageSupport* languageSupport)
 	{
-		FreeGcRoot((pg*)languageSupport);
+		FreeGcRoot((GcRoot*)languageSupport);
 	}
 
 	[SecurityCritical]
@@ -2985,19 +2988,19 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetGcRootString((pg*)languageSupport, "The C++ module failed to load.\n");
+			SetGcRootString((GcRoot*)languageSupport, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref dve);
+				Interlocked.Increment(ref domainCount);
 				domainCounted = true;
 			}
 			// Each SetGcRootString before a step sets the text that the catch below passes to
 			// ModuleLoadException, so a failure reports the stage that was running.
-			ean(languageSupport);
+			InitializeStages(languageSupport);
 		}
 		catch (Exception ex)
 		{
@@ -3005,7 +3008,7 @@ internal partial class Module1
 			{
 				Cleanup(languageSupport, ex);
 			}
-			ThrowModuleLoadException(GetGcRootString((pg*)languageSupport), ex);
+			ThrowModuleLoadException(GetGcRootString((GcRoot*)languageSupport), ex);
 		}
 	}
 
@@ -3015,7 +3018,7 @@ internal partial class Module1
 	/// InvalidOperationException.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal unsafe static string GetGcRootString(pg* root)
+	internal unsafe static string GetGcRootString(GcRoot* root)
 	{
 		string result = default(string);
 		IntPtr value = new IntPtr(*(long*)root);
@@ -3025,7 +3028,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static pg* SetGcRootString(pg* root, string t)
+	internal unsafe static GcRoot* SetGcRootString(GcRoot* root, string t)
 	{
 		IntPtr value = new IntPtr(*(long*)root);
 		GCHandle handle = (GCHandle)value;
@@ -3035,7 +3038,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeGcRoot(pg* root)
+	internal unsafe static void FreeGcRoot(GcRoot* root)
 	{
 		// Frees the handle and zeroes the slot, so a later Get or Set fails instead of reaching a
 		// freed handle.
@@ -3050,7 +3053,7 @@ internal partial class Module1
 	/// </summary>
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static pg* AllocGcRoot(pg* root)
+	internal unsafe static GcRoot* AllocGcRoot(GcRoot* root)
 	{
 		*(long*)root = ((IntPtr)GCHandle.Alloc((object)null)).ToInt64();
 		return root;
@@ -3094,13 +3097,13 @@ internal partial class Module1
 	internal unsafe static void SetLockHandle(object value)
 	{
 		lockHandle = null;
-		ebd(value);
+		AllocLockHandle(value);
 	}
 
 	/// <summary>
 	/// Keeps a GCHandle to the lock object in lockHandle.
 	/// </summary>
-	internal unsafe static void ebd(object value)
+	internal unsafe static void AllocLockHandle(object value)
 	{
 		lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
@@ -3108,7 +3111,7 @@ internal partial class Module1
 	/// <summary>
 	/// The lock object, or null while there is none.
 	/// </summary>
-	internal unsafe static object ebe()
+	internal unsafe static object GetLockObject()
 	{
 		if (lockHandle == null)
 		{
@@ -3120,7 +3123,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the lock's handle and clears lockHandle.
 	/// </summary>
-	internal unsafe static void ebf()
+	internal unsafe static void FreeLockHandle()
 	{
 		GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
 		lockHandle = null;
@@ -3131,7 +3134,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return ebe() != null;
+		return GetLockObject() != null;
 	}
 
 	[SecurityCritical]
@@ -3161,7 +3164,7 @@ internal partial class Module1
 		if (lockRefCount == 0)
 		{
 			Debug.Assert(IsLockInitialized(), "Lock must be initialized");
-			ebf();
+			FreeLockHandle();
 		}
 	}
 
@@ -3169,14 +3172,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(ebe());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(ebe());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[SecurityCritical]
@@ -3237,9 +3240,9 @@ internal partial class Module1
 			// The 256 bytes hold 32 eight-byte entries, which is why the size is set to 32. The
 			// list pointer is stored encoded and must go through DecodePointer before use. Begin
 			// equal to end means the list is empty. Returns 0 when the lock could not be set up.
-			dvv = (delegate*<void>*)EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
-			dvz = dvv;
-			dvw = 32uL;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32uL;
 			result = 1;
 		}
 		return result;

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace g
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// How far a start-up stage of the module has come.
@@ -18,7 +18,7 @@ namespace g
 	}
 
 	/// <summary>
-	/// Holds the failure text of the module's start-up in one GC root slot (pg).
+	/// Holds the failure text of the module's start-up in one GC root slot (GcRoot).
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct LanguageSupport
@@ -29,7 +29,7 @@ namespace g
 	/// A slot that holds a GCHandle as a 64-bit value; see AllocGcRoot.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct pg
+	internal struct GcRoot
 	{
 	}
 
@@ -89,17 +89,17 @@ namespace g
 	}
 }
 
-namespace d
+namespace CppImplementationDetails
 {
 	/// <summary>
 	/// One 60-byte text entry, as tram_data_ini allocates fz_bez.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 60)]
-	internal struct hr
+	internal struct Text60
 	{
 	}
 
-	internal struct od
+	internal struct Matrix
 	{
 	}
 }
@@ -114,7 +114,7 @@ namespace ATL
 	{
 	}
 
-	internal struct id
+	internal struct CategoryId
 	{
 	}
 }

@@ -231,7 +231,7 @@ namespace GAwireMS
                 // component container throws.
                 try
                 {
-                    this.eee();
+                    this.komponenten_freigeben();
                 }
                 finally
                 {
@@ -246,7 +246,7 @@ namespace GAwireMS
             }
         }
 
-        private void eee()
+        private void komponenten_freigeben()
         {
             if (this.components != null)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using g;
+using CrtImplementationDetails;
 using Xunit;
 
 // The module's start-up as the runtime runs it when the library is loaded, and its helpers.
@@ -12,7 +12,7 @@ public unsafe class ModulStartTests
 	{
 		Module1.message_string(3, 1);
 		Assert.Equal(1, Module1.initialized);
-		Assert.True(Module1.dve >= 1);
+		Assert.True(Module1.domainCount >= 1);
 		Assert.True(Module1.isDefaultDomain);
 		Assert.Equal(Progress.Finished, Module1.initializedPerProcess);
 		Assert.Equal(Progress.Finished, Module1.initializedPerAppDomain);
@@ -63,7 +63,7 @@ public unsafe class ModulStartTests
 	{
 		int sperren = Module1.lockRefCount;
 		Assert.True(Module1.TryEnterLock());
-		Assert.True(Monitor.IsEntered(Module1.ebe()));
+		Assert.True(Monitor.IsEntered(Module1.GetLockObject()));
 		Assert.True(Module1.TryExitLock());
 		Assert.Equal(typeof(System.Runtime.InteropServices.GCHandle), Module1.GetLockHandle().GetType());
 		for (int i = 0; i < sperren; i++)
@@ -85,7 +85,7 @@ public unsafe class ModulStartTests
 	[Fact]
 	public void A_GC_root_holds_its_string_until_it_is_freed()
 	{
-		pg* wurzel = stackalloc pg[1];
+		GcRoot* wurzel = stackalloc GcRoot[1];
 		Module1.AllocGcRoot(wurzel);
 		Assert.Null(Module1.GetGcRootString(wurzel));
 		Module1.SetGcRootString(wurzel, "Text");
