@@ -769,8 +769,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* GetMessageMap(CGAwireMSApp* app)
 	{
-		AFX_MSGMAP* result = GetThisMessageMap();
-		return result;
+		return GetThisMessageMap();
 	}
 
 	/// <summary>
@@ -1363,9 +1362,7 @@ internal partial class Module1
 	/// </summary>
 	internal static double round_f(double wert)
 	{
-		double result = wert;
-		result = round_double(result * rund_faktor) / rund_faktor;
-		return result;
+		return round_double(wert * rund_faktor) / rund_faktor;
 	}
 
 	/// <summary>
@@ -1382,34 +1379,23 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void xml_read(sbyte* txt_l)
 	{
-		string text = null;
-		System.Xml.XmlDocument xmlDocument = null;
-		System.Xml.XmlElement xmlElement = null;
-		System.Xml.XmlNode txtNode = null;
-		System.Xml.XmlNode childNode = null;
-		System.Xml.XmlNodeList txtNodes = null;
-		System.Xml.XmlNodeList linNodes = null;
-		text = new string(txt_l);
-		xmlDocument = new System.Xml.XmlDocument();
+		string text = new string(txt_l);
+		System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
 		// With no resolver set, external resources such as DTDs are not fetched while loading.
 		xmlDocument.XmlResolver = null;
 		// Load throws on a missing file or malformed XML. Nothing here catches it, so the
 		// exception reaches the caller.
 		xmlDocument.Load(text);
-		xmlElement = xmlDocument.DocumentElement;
+		System.Xml.XmlElement xmlElement = xmlDocument.DocumentElement;
 		// Console output only; the counts are not checked against anything.
-		System.Console.Write("Count = {0}", (object)xmlElement.ChildNodes.Count);
+		System.Console.Write("Count = {0}", xmlElement.ChildNodes.Count);
 		System.Console.WriteLine("");
-		txtNode = null;
-		childNode = null;
-		txtNodes = null;
-		linNodes = null;
-		txtNodes = xmlElement.SelectNodes("//txt");
-		System.Console.Write("FoundCount = {0}", (object)txtNodes.Count);
+		System.Xml.XmlNodeList txtNodes = xmlElement.SelectNodes("//txt");
+		System.Console.Write("FoundCount = {0}", txtNodes.Count);
 		for (int i = 0; i < txtNodes.Count; i++)
 		{
-			txtNode = txtNodes.Item(i);
-			System.Console.Write("{0} NAME = {1}, {2}", (object)i, (object)txtNode.Name, (object)txtNode.ChildNodes.Count);
+			System.Xml.XmlNode txtNode = txtNodes.Item(i);
+			System.Console.Write("{0} NAME = {1}, {2}", i, txtNode.Name, txtNode.ChildNodes.Count);
 			System.Console.WriteLine("");
 			// txt elements with zero or one child are skipped, which includes a txt that holds
 			// only text.
@@ -1419,18 +1405,18 @@ internal partial class Module1
 			}
 			for (int j = 0; j < txtNode.ChildNodes.Count; j++)
 			{
-				childNode = txtNode.ChildNodes[j];
-				System.Console.Write("--{0} NAME = {1}", (object)j, (object)childNode.Name);
+				System.Xml.XmlNode childNode = txtNode.ChildNodes[j];
+				System.Console.Write("--{0} NAME = {1}", j, childNode.Name);
 				// The text is printed only for elements with exactly one child node.
 				if (childNode.ChildNodes.Count == 1)
 				{
-					System.Console.Write("----VALUE = {0}", (object)childNode.InnerText);
+					System.Console.Write("----VALUE = {0}", childNode.InnerText);
 				}
 				if (childNode.Attributes?.Count > 0)
 				{
 					for (int k = 0; k < childNode.Attributes.Count; k++)
 					{
-						System.Console.Write("{0}={1} ", (object)childNode.Attributes[k].Name, (object)childNode.Attributes[k].InnerText);
+						System.Console.Write("{0}={1} ", childNode.Attributes[k].Name, childNode.Attributes[k].InnerText);
 					}
 					// Attributes[0] exists here because the count was checked above. The code
 					// value must be exactly "1005", so surrounding whitespace prevents a match.
@@ -1440,11 +1426,11 @@ internal partial class Module1
 						// cannot change the expression. The query matches lin elements whose eid
 						// equals that value or '0'.
 						string xpath = "descendant::lin[eid=" + XPathLiteral(childNode.Attributes[0].InnerText) + " or eid='0']";
-						linNodes = xmlElement.SelectNodes(xpath);
+						System.Xml.XmlNodeList linNodes = xmlElement.SelectNodes(xpath);
 						// Item(1) is the second match, so at least two matches are needed.
 						if (linNodes.Count > 1)
 						{
-							System.Console.Write(" Count={0} {1}={2}", (object)linNodes.Count, (object)linNodes.Item(1).ChildNodes[0].Name, (object)linNodes.Item(1).ChildNodes[0].Attributes?.Item(0).InnerText);
+							System.Console.Write(" Count={0} {1}={2}", linNodes.Count, linNodes.Item(1).ChildNodes[0].Name, linNodes.Item(1).ChildNodes[0].Attributes?.Item(0).InnerText);
 						}
 					}
 				}
@@ -1482,7 +1468,7 @@ internal partial class Module1
 		{
 			if (arr_lin != null)
 			{
-				free((void*)arr_lin);
+				free(arr_lin);
 			}
 			arr_lin = null;
 			arr_lin_l = 0;
@@ -1491,7 +1477,7 @@ internal partial class Module1
 		{
 			if (arr_txt != null)
 			{
-				free((void*)arr_txt);
+				free(arr_txt);
 			}
 			arr_txt = null;
 			arr_txt_l = 0;
@@ -1500,7 +1486,7 @@ internal partial class Module1
 		{
 			if (arr_pun != null)
 			{
-				free((void*)arr_pun);
+				free(arr_pun);
 			}
 			arr_pun = null;
 			arr_pun_l = 0;
@@ -1509,7 +1495,7 @@ internal partial class Module1
 		{
 			if (arr_mst != null)
 			{
-				free((void*)arr_mst);
+				free(arr_mst);
 			}
 			arr_mst_l = 0;
 			arr_mst = null;
@@ -1596,10 +1582,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static double GleisRadius_lokal_1(double* p0, double* p1, double* p2)
 	{
-		double laenge02;
 		double laenge01 = laenge_xy(p0, p1);
 		double laenge12 = laenge_xy(p1, p2);
-		laenge02 = laenge_xy(p0, p2);
+		double laenge02 = laenge_xy(p0, p2);
 		double result;
 		// A first leg of 0.1 or less, or any leg of zero length, is treated as straight track and
 		// returns 1E+05.
@@ -1934,7 +1919,7 @@ internal partial class Module1
 	internal unsafe static void ugol1(double* Ug, double X1, double Y1, double X2, double Y2)
 	{
 		// atan(1)·4 is π.
-		double pi = atan((double)1) * 4.0;
+		double pi = atan(1.0) * 4.0;
 		// The axis-parallel and coincident cases are settled first because the atan formula
 		// divides by X1 − X2.
 		if (Y1 == Y2 && X1 < X2)
@@ -1986,8 +1971,7 @@ internal partial class Module1
 
 	internal static double fexp(double arg)
 	{
-		double result = exp(arg);
-		return result;
+		return exp(arg);
 	}
 
 	/// <summary>
@@ -2141,8 +2125,7 @@ internal partial class Module1
 	/// </summary>
 	internal static double druck_kraft(double kraft, double druck_faktor)
 	{
-		double result = ((!(kraft < 0.0)) ? kraft : (kraft * druck_faktor));
-		return result;
+		return kraft < 0.0 ? kraft * druck_faktor : kraft;
 	}
 
 	internal static int freigegeben(int i)
@@ -2215,12 +2198,11 @@ internal partial class Module1
 				double eis_flaeche = eis_gewicht / eis_dichte;
 				// atan(1)·4 is π. leiter_d is in mm, so dividing by 1E+06 turns mm² into m² to
 				// match the ice area.
-				double leiter_flaeche = atan((double)1) * 4.0 * leiter_d * leiter_d / 4.0 / 1E+06;
+				double leiter_flaeche = atan(1.0) * 4.0 * leiter_d * leiter_d / 4.0 / 1E+06;
 				double gesamt_flaeche = leiter_flaeche + eis_flaeche;
 				// Inverts A = π·r². The factor 1000·2 turns the radius in m back into a diameter
 				// in mm.
-				double durchmesser = sqrt(gesamt_flaeche / (atan((double)1) * 4.0)) * 1000.0 * 2.0;
-				result = durchmesser;
+				result = sqrt(gesamt_flaeche / (atan(1.0) * 4.0)) * 1000.0 * 2.0;
 			}
 		}
 		else
@@ -2240,10 +2222,9 @@ internal partial class Module1
 					eis_gewicht = eis_faktor * (ice_factor_plus + ice_factor_d_var * leiter_d);
 				}
 				double eis_flaeche = eis_gewicht / eis_dichte;
-				double leiter_flaeche = atan((double)1) * 4.0 * leiter_d * leiter_d / 4.0 / 1E+06;
+				double leiter_flaeche = atan(1.0) * 4.0 * leiter_d * leiter_d / 4.0 / 1E+06;
 				double gesamt_flaeche = leiter_flaeche + eis_flaeche;
-				double durchmesser = sqrt(gesamt_flaeche / (atan((double)1) * 4.0)) * 1000.0 * 2.0;
-				result = durchmesser;
+				result = sqrt(gesamt_flaeche / (atan(1.0) * 4.0)) * 1000.0 * 2.0;
 			}
 		}
 		return result;
@@ -2349,8 +2330,7 @@ internal partial class Module1
 			}
 			else
 			{
-				double kraft_neu = sqrt(Gewicht * Gewicht * L_neu * L_neu * L_neu / 24.0 / (seil_laenge - L_neu));
-				result = kraft_neu;
+				result = sqrt(Gewicht * Gewicht * L_neu * L_neu * L_neu / 24.0 / (seil_laenge - L_neu));
 			}
 		}
 		return result;
@@ -2363,7 +2343,7 @@ internal partial class Module1
 	/// </summary>
 	internal static double Kraft_Temperatur_FL(double L, double D, double Kraft_0, double Gewicht, double E_modul, double Querschnitt, double Alfa, double Delta_T)
 	{
-		double kraft = default(double);
+		double kraft;
 		double schritt;
 		// When warming (ΔT ≥ 0), the scan starts at the current force and steps down by 1 % of it.
 		// When cooling, it starts at 50000 and steps down by 100. The coarse loop runs
@@ -2424,8 +2404,7 @@ internal partial class Module1
 
 	internal static double laenge_xy_p(double x1, double y1, double x2, double y2)
 	{
-		double result = sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
-		return result;
+		return sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
 	}
 
 	/// <summary>
@@ -2438,20 +2417,17 @@ internal partial class Module1
 
 	internal static double ffabs(double x)
 	{
-		double result = fabs(x);
-		return result;
+		return fabs(x);
 	}
 
 	internal static double fsqrt(double x)
 	{
-		double result = sqrt(x);
-		return result;
+		return sqrt(x);
 	}
 
 	internal static double fcos(double x)
 	{
-		double result = cos(x);
-		return result;
+		return cos(x);
 	}
 
 	/// <summary>
@@ -2487,26 +2463,22 @@ internal partial class Module1
 
 	internal static double facos(double x)
 	{
-		double result = acos(x);
-		return result;
+		return acos(x);
 	}
 
 	internal static double fasin(double x)
 	{
-		double result = asin(x);
-		return result;
+		return asin(x);
 	}
 
 	internal static double fsin(double x)
 	{
-		double result = sin(x);
-		return result;
+		return sin(x);
 	}
 
 	internal static double fatan(double x)
 	{
-		double result = atan(x);
-		return result;
+		return atan(x);
 	}
 
 	/// <summary>
@@ -2515,8 +2487,7 @@ internal partial class Module1
 	/// </summary>
 	internal static double fatan2(double x, double y)
 	{
-		double result = atan2(x, y);
-		return result;
+		return atan2(x, y);
 	}
 
 	/// <summary>
@@ -2524,8 +2495,7 @@ internal partial class Module1
 	/// </summary>
 	internal static double Resultierende(double x, double y, double z)
 	{
-		double result = sqrt(x * x + y * y + z * z);
-		return result;
+		return sqrt(x * x + y * y + z * z);
 	}
 
 	/// <summary>
@@ -2548,7 +2518,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ugol(double* Ug, double X1, double Y1, double X2, double Y2)
 	{
-		double pi = atan((double)1) * 4.0;
+		double pi = atan(1.0) * 4.0;
 		if (Y1 == Y2 && X1 > X2)
 		{
 			*Ug = 0.0;
@@ -2620,9 +2590,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int f_fmod(double* a, double* b)
 	{
-		double rest = fmod(*a, *b);
-		int result = (int)rest;
-		return result;
+		return (int)fmod(*a, *b);
 	}
 
 	/// <summary>
@@ -2630,9 +2598,7 @@ internal partial class Module1
 	/// </summary>
 	internal static int i_fmod(int a, int b)
 	{
-		double rest = fmod((double)a, (double)b);
-		int result = (int)rest;
-		return result;
+		return (int)fmod(a, b);
 	}
 
 	internal unsafe static int getline(double* p1, double* p2)
@@ -2658,13 +2624,13 @@ internal partial class Module1
 	{
 		// Runs the raw DLL entry with attach (1) on construction. The destructor sends the
 		// matching detach (0), so the two must stay paired.
-		RawDllMain((HINSTANCE__*)null, 1u, null);
+		RawDllMain(null, 1u, null);
 		return self;
 	}
 
 	internal unsafe static void DestroyPostRawDllMain(PostRawDllMain* self)
 	{
-		RawDllMain((HINSTANCE__*)null, 0u, null);
+		RawDllMain(null, 0u, null);
 	}
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
@@ -2705,7 +2671,7 @@ internal partial class Module1
 	{
 		// GC.KeepAlive keeps the call from being dropped as dead code. The method always returns
 		// 0.
-		GC.KeepAlive((object)int.MaxValue);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -2804,8 +2770,7 @@ internal partial class Module1
 	{
 		// Registers DomainUnload so that teardown runs when the domain unloads.
 		SetGcRootString((GcRoot*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
-		EventHandler eventHandler = new EventHandler(DomainUnload);
-		RegisterModuleUninitializer(eventHandler);
+		RegisterModuleUninitializer(DomainUnload);
 	}
 
 	[SecurityCritical]
@@ -3020,10 +2985,8 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static string GetGcRootString(GcRoot* root)
 	{
-		string result = default(string);
 		IntPtr value = new IntPtr(*(long*)root);
-		result = (string)((GCHandle)value).Target;
-		return result;
+		return (string)((GCHandle)value).Target;
 	}
 
 	[SecurityCritical]
@@ -3055,7 +3018,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static GcRoot* AllocGcRoot(GcRoot* root)
 	{
-		*(long*)root = ((IntPtr)GCHandle.Alloc((object)null)).ToInt64();
+		*(long*)root = ((IntPtr)GCHandle.Alloc(null)).ToInt64();
 		return root;
 	}
 
@@ -3083,7 +3046,7 @@ internal partial class Module1
 		// Returns the boxed GCHandle for the lock, or null while no lock has been set up.
 		if (lockHandle != null)
 		{
-			result = (ValueType)GCHandle.FromIntPtr(new IntPtr(lockHandle));
+			result = GCHandle.FromIntPtr(new IntPtr(lockHandle));
 		}
 		else
 		{
@@ -3158,8 +3121,7 @@ internal partial class Module1
 	{
 		// Calling this with a zero count makes the count negative. The assert reports that case
 		// because DEBUG is defined in this file.
-		byte hasReferences = (byte)((lockRefCount > 0) ? 1u : 0u);
-		Debug.Assert(hasReferences != 0, "Reference count must be greater than zero");
+		Debug.Assert(lockRefCount > 0, "Reference count must be greater than zero");
 		lockRefCount--;
 		if (lockRefCount == 0)
 		{
@@ -3232,15 +3194,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool expected = true;
 		Debug.Assert(AppDomain.CurrentDomain.IsDefaultAppDomain(), "This function must be called in the default domain");
 		int result = 0;
-		if (InitializeLock() == expected)
+		if (InitializeLock())
 		{
 			// The 256 bytes hold 32 eight-byte entries, which is why the size is set to 32. The
 			// list pointer is stored encoded and must go through DecodePointer before use. Begin
 			// equal to end means the list is empty. Returns 0 when the lock could not be set up.
-			__onexitbegin_m = (delegate*<void>*)EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
+			__onexitbegin_m = EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
 			__onexitend_m = __onexitbegin_m;
 			__exit_list_size = 32uL;
 			result = 1;
@@ -3252,14 +3213,12 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool expected = true;
-		if (InitializeLock() == expected)
+		if (InitializeLock())
 		{
 			// Same list layout as _initatexit_m, 32 entries in 256 bytes. This method returns 1
 			// whether or not the lock was set up; without the lock the list pointers stay as they
 			// were.
-			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitbegin_app_domain = EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32uL;
 		}

@@ -250,18 +250,13 @@ namespace GAwireMS
         {
             if (this.components != null)
             {
-                IDisposable disposable;
-                if ((disposable = this.components) != null)
-                {
-                    disposable.Dispose();
-                }
+                this.components.Dispose();
             }
         }
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = null;
-            componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(PunktEdit));
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(PunktEdit));
             this.textBox1 = new TextBox();
             this.button1 = new Button();
             this.label1 = new Label();
