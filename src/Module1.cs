@@ -1538,27 +1538,27 @@ internal partial class Module1
 		}
 		// fz_bez takes 60 bytes per entry and each other array one 8-byte double. max_tram = 50
 		// gives 3000 bytes and 400 bytes.
-		fz_bez = (CppImplementationDetails.Text60*)malloc((ulong)anzahl * 60ul);
-		fzl = (double*)malloc((ulong)anzahl * 8ul);
-		fzb = (double*)malloc((ulong)anzahl * 8ul);
-		fzbr = (double*)malloc((ulong)anzahl * 8ul);
-		fzbr_min = (double*)malloc((ulong)anzahl * 8ul);
-		fzl_ecke_hinten = (double*)malloc((ulong)anzahl * 8ul);
-		fz_l1_gel_comb = (double*)malloc((ulong)anzahl * 8ul);
-		fzn1 = (double*)malloc((ulong)anzahl * 8ul);
-		fzbr1 = (double*)malloc((ulong)anzahl * 8ul);
-		fzn2 = (double*)malloc((ulong)anzahl * 8ul);
-		fz_rad_ecke = (double*)malloc((ulong)anzahl * 8ul);
-		fzbr2 = (double*)malloc((ulong)anzahl * 8ul);
-		fz_achs_gel = (double*)malloc((ulong)anzahl * 8ul);
-		fz_l1_gel = (double*)malloc((ulong)anzahl * 8ul);
-		spgl_u = (double*)malloc((ulong)anzahl * 8ul);
-		spgl_o = (double*)malloc((ulong)anzahl * 8ul);
-		wackel_q = (double*)malloc((ulong)anzahl * 8ul);
-		wackel_u = (double*)malloc((ulong)anzahl * 8ul);
-		spr_b = (double*)malloc((ulong)anzahl * 8ul);
-		mitte_combino_l = (double*)malloc((ulong)anzahl * 8ul);
-		tram_h = (double*)malloc((ulong)anzahl * 8ul);
+		fz_bez = (CppImplementationDetails.Text60*)malloc((ulong)anzahl * (ulong)sizeof(CppImplementationDetails.Text60));
+		fzl = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzb = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzbr = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzbr_min = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzl_ecke_hinten = (double*)malloc((ulong)anzahl * sizeof(double));
+		fz_l1_gel_comb = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzn1 = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzbr1 = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzn2 = (double*)malloc((ulong)anzahl * sizeof(double));
+		fz_rad_ecke = (double*)malloc((ulong)anzahl * sizeof(double));
+		fzbr2 = (double*)malloc((ulong)anzahl * sizeof(double));
+		fz_achs_gel = (double*)malloc((ulong)anzahl * sizeof(double));
+		fz_l1_gel = (double*)malloc((ulong)anzahl * sizeof(double));
+		spgl_u = (double*)malloc((ulong)anzahl * sizeof(double));
+		spgl_o = (double*)malloc((ulong)anzahl * sizeof(double));
+		wackel_q = (double*)malloc((ulong)anzahl * sizeof(double));
+		wackel_u = (double*)malloc((ulong)anzahl * sizeof(double));
+		spr_b = (double*)malloc((ulong)anzahl * sizeof(double));
+		mitte_combino_l = (double*)malloc((ulong)anzahl * sizeof(double));
+		tram_h = (double*)malloc((ulong)anzahl * sizeof(double));
 		tram_anzahl = anzahl;
 	}
 
